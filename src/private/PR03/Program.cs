@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace PR03
 {
@@ -44,21 +45,21 @@ namespace PR03
             Console.WriteLine("Введите кол-во символов в алфавите: ");
             int mod = Convert.ToInt32(Console.ReadLine());
             Console.WriteLine("Введите слово для шифрования: ");
-            string sourceText = Console.ReadLine();
+            string sourceText = Console.ReadLine().ToUpper();
             Console.WriteLine("Введите ключь: ");
-            string key = Console.ReadLine();
+            string key = string.Concat(Console.ReadLine().ToUpper().Where(alphabet.Contains));
             string encryptedText = "";
             for (int i = 0; i < sourceText.Length; i++)
             {
-                int newIndex = alphabet.IndexOf(key[i]) + alphabet.IndexOf(sourceText[i]);
-                encryptedText += alphabet[newIndex % mod];
+                int newIndex = alphabet.IndexOf(key[i % key.Length]) + alphabet.IndexOf(sourceText[i]);
+                encryptedText += alphabet.Contains(sourceText[i]) ? alphabet[newIndex % mod] : sourceText[i];
             }
             Console.WriteLine(encryptedText);
             string decryptedText = "";
             for (int i = 0; i < sourceText.Length; i++)
             {
-                int newIndex = alphabet.IndexOf(encryptedText[i]) + mod - alphabet.IndexOf(key[i]);
-                decryptedText += alphabet[newIndex % mod];
+                int newIndex = alphabet.IndexOf(encryptedText[i]) + mod - alphabet.IndexOf(key[i % key.Length]);
+                decryptedText += alphabet.Contains(encryptedText[i]) ? alphabet[newIndex % mod] : encryptedText[i];
             }
             Console.WriteLine(decryptedText);
             Console.ReadLine();
